@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LevelManager : MonoBehaviour
+{
+    public int saved;
+
+    public void civilianSaved()
+    {
+        saved++;
+    }
+}
