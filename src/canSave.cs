@@ -5,7 +5,6 @@ public class canSave : MonoBehaviour
 {
     public bool shouldSave;
     public bool Save=true;
-    GameObject temp;
     public bool interactable=true;
     NavMeshAgent agent;
     void Start()
@@ -69,7 +68,7 @@ public class canSave : MonoBehaviour
                 transform.Find("civilian_copy").gameObject.SetActive(true);
                 // MoveAway uses this agent, so it is assigned before the Invoke.
                 agent=transform.Find("civilian_copy").gameObject.AddComponent<NavMeshAgent>();
-                temp = (GameObject)Instantiate(Resources.Load("Effects/SaveLife"), agent.transform.position, Quaternion.identity);
+                Instantiate(Resources.Load("Effects/SaveLife"), agent.transform.position, Quaternion.identity);
                 agent.enabled=true;
                 
                 Invoke("MoveAway",1.5f); 
